@@ -1,0 +1,6 @@
+namespace DalroTo.DotPrint.Printing
+{
+    public class WMIBase
+    {
+    }
+}
