@@ -8,8 +8,9 @@ namespace DalroTo.Helper
     {
         unsafe private HINSTANCE__* m_hTPInstHelperDLL;
         unsafe void ReleaseLibrary() {
-            // A null handle means nothing was loaded, so FreeLibrary is skipped.
-            if (m_hTPInstHelperDLL != null) NativeMethods.FreeLibrary(m_hTPInstHelperDLL);
+            // A null handle means nothing was loaded, so FreeLibrary is skipped; a freed handle is
+            // cleared so a second Dispose frees nothing.
+            if (m_hTPInstHelperDLL != null) { NativeMethods.FreeLibrary(m_hTPInstHelperDLL); m_hTPInstHelperDLL = null; }
         }
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)]  bool disposing) {
             // Only the explicit Dispose path frees the library; a call with disposing false
