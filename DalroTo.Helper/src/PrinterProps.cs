@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Runtime.InteropServices;
 using System.Text.RegularExpressions;
 
 namespace DalroTo.Helper
@@ -39,8 +38,8 @@ namespace DalroTo.Helper
         private uint m_dwOptions;
         private Dictionary<uint, uint> m_FinOptions;
 
-        internal PrinterProps([In] string[] arrstrTrayData, [In] string[] arrstrFormData, [In] string[] arrstrResolutionData, [In] string[] arrstrComment, [In] string[] arrstrNumColors, [In] uint dwOptions,
-            [In] Dictionary<uint, uint> FinOptions)
+        internal PrinterProps(string[] arrstrTrayData, string[] arrstrFormData, string[] arrstrResolutionData, string[] arrstrComment, string[] arrstrNumColors, uint dwOptions,
+            Dictionary<uint, uint> FinOptions)
         {
             // Each list is copied with its marker removed, and its default number is stored. If no
             // entry is marked, or the marked entry does not start with digits, the default stays

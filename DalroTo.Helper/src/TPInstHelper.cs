@@ -12,7 +12,7 @@ namespace DalroTo.Helper
             // cleared so a second Dispose frees nothing.
             if (m_hTPInstHelperDLL != null) { NativeMethods.FreeLibrary(m_hTPInstHelperDLL); m_hTPInstHelperDLL = null; }
         }
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)]  bool disposing) {
+        protected virtual void Dispose(bool disposing) {
             // Only the explicit Dispose path frees the library; a call with disposing false
             // releases nothing.
             if (disposing) { ReleaseLibrary(); }
