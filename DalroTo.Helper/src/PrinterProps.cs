@@ -154,7 +154,7 @@ namespace DalroTo.Helper
         private static bool startsWithAsterix(string s)
         {
             // Null and empty entries are treated as unmarked and never throw here.
-            return !string.IsNullOrEmpty(s) && s.StartsWith("*") ? true : false;
+            return !string.IsNullOrEmpty(s) && s.StartsWith("*");
         }
     }
 }
